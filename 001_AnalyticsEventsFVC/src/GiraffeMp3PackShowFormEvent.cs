@@ -1,0 +1,17 @@
+using System;
+
+namespace Analytics.Events.FVC
+{
+	/// <summary>
+	/// Form shown within a wizard session; the Guid links it to later wizard events.
+	/// </summary>
+	public class GiraffeMp3PackShowFormEvent : IEvent, IWizardSessionId
+	{
+		public GiraffeMp3PackShowFormEvent(Guid wizardSessionId)
+		{
+			WizardSessionId = wizardSessionId;
+		}
+
+		public Guid WizardSessionId { get; }
+	}
+}

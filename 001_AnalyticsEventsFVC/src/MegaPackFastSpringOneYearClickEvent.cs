@@ -1,0 +1,17 @@
+using System;
+
+namespace Analytics.Events.FVC
+{
+	/// <summary>
+	/// Click tied to the wizard session the Guid identifies.
+	/// </summary>
+	public class MegaPackFastSpringOneYearClickEvent : IEvent, IWizardSessionId
+	{
+		public MegaPackFastSpringOneYearClickEvent(Guid wizardSessionId)
+		{
+			WizardSessionId = wizardSessionId;
+		}
+
+		public Guid WizardSessionId { get; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace Analytics.Events.FVC
+{
+	/// <summary>
+	/// Carries no data; only the click's occurrence is recorded.
+	/// </summary>
+	public class SubtitlesPackPayPalOneYearClickEvent : IEvent
+	{
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace Analytics.Events.FVC
+{
+	/// <summary>
+	/// Offer shown; the Guid links it to later events in the same wizard session.
+	/// </summary>
+	public class SuperSalePackShowOfferEvent : IEvent, IWizardSessionId
+	{
+		public SuperSalePackShowOfferEvent(Guid wizardSessionId)
+		{
+			WizardSessionId = wizardSessionId;
+		}
+
+		public Guid WizardSessionId { get; }
+	}
+}
