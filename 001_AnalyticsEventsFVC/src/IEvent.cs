@@ -1,0 +1,9 @@
+namespace Analytics
+{
+	/// <summary>
+	/// Marks a class as an analytics event that the converter sends through IAnalytics.
+	/// </summary>
+	public interface IEvent
+	{
+	}
+}
