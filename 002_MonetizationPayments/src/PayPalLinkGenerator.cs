@@ -184,7 +184,7 @@ namespace Monetization.Payments
         /// FvdRemoveBranding and FvdPremiumPack map to different ids there. The subscription ids
         /// here also ignore the AdvancedCrossSale split test.
         /// </summary>
-        private static string GetProductId(Products product)
+        internal static string GetProductId(Products product)
         {
             switch (product)
             {
