@@ -46,6 +46,11 @@ namespace Tests
             Assert.Equal(19.95, enabledExitOffer.Price);
             Assert.Equal("10", PayPalDiscountFor(Products.FvcGoldPackExitWithoutInstallWindow2));
             Assert.Equal("10", PayPalDiscountFor(Products.FvcMegaPackEverywhereExitWithoutInstallWindow));
+
+            // A later start enrols the user again with the group restored from its saved name.
+            SplitTests.Add<MegaPackEverywhereSplitTest>(new SplitTestGroup("Enabled"));
+            Assert.Equal(Products.FvcMegaPackEverywhereExitWithoutInstallWindow, factory.GetPackThroughExitOffer(new Prices()).Product);
+            Assert.Equal("10", PayPalDiscountFor(Products.FvcMegaPackEverywhereExitWithoutInstallWindow));
         }
 
         [Fact]
