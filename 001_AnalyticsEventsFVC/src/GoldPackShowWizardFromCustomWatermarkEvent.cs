@@ -7,9 +7,9 @@ namespace Analytics.Events.FVC
 	/// </summary>
 	public class GoldPackShowWizardFromCustomWatermarkEvent : IEvent, IWizardSessionId
 	{
-		public GoldPackShowWizardFromCustomWatermarkEvent(Guid wiazarSessionId)
+		public GoldPackShowWizardFromCustomWatermarkEvent(Guid wizardSessionId)
 		{
-			WizardSessionId = wiazarSessionId;
+			WizardSessionId = wizardSessionId;
 		}
 
 		public Guid WizardSessionId { get; }
