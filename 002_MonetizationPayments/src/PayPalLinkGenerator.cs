@@ -70,14 +70,13 @@ namespace Monetization.Payments
         /// </summary>
         private PayPalAdvancedSubscriptionModel GetOneWeekSubscriptionForRegularPack()
         {
-            var advSubscription = new PayPalAdvancedSubscriptionModel
+            return new PayPalAdvancedSubscriptionModel
             {
                 FirstPaymentPrice = 0.95,
                 FirstPeriodLength = 1,
                 FirstPeriodTimeUnit = "W",
                 AfterPaymentPrice = 4.95
             };
-            return advSubscription;
         }
         /// <summary>
         /// Monthly terms: the first month costs 1.95, then 9.95. These are also fixed, unlike the
@@ -85,14 +84,13 @@ namespace Monetization.Payments
         /// </summary>
         private PayPalAdvancedSubscriptionModel GetOneMonthSubscriptionForRegularPack()
         {
-            var advSubscription = new PayPalAdvancedSubscriptionModel
+            return new PayPalAdvancedSubscriptionModel
             {
                 FirstPaymentPrice = 1.95,
                 FirstPeriodLength = 1,
                 FirstPeriodTimeUnit = "M",
                 AfterPaymentPrice = 9.95
             };
-            return advSubscription;
         }
 
 
@@ -103,14 +101,13 @@ namespace Monetization.Payments
         /// </summary>
         private PayPalAdvancedSubscriptionModel GetSixMonthsSubscriptionForRegularPack()
         {
-            var advSubscriptionForLongPeriod = new PayPalAdvancedSubscriptionModel
+            return new PayPalAdvancedSubscriptionModel
             {
                 FirstPaymentPrice = _pricesProvider.GetInitialLongPeriodPrice(),
                 FirstPeriodLength = _pricesProvider.GetLongPeriodLength(),
                 FirstPeriodTimeUnit = _pricesProvider.GetLongPeriodUnit(),
                 AfterPaymentPrice = _pricesProvider.GetLongPeriodPrice()
             };
-            return advSubscriptionForLongPeriod;
         }
 
         /// <summary>
